@@ -1426,7 +1426,7 @@ namespace Profile {
 				cbActivities.DisplayMember= string.Empty;
 				objActivitiesDataset.Clear();
 				ActivitiesDataAdapter.Fill(objActivitiesDataset, csActivities);
-				cbActivities.DisplayMember= csActivityDisplay;
+				cbActivities.DisplayMember= csActivity;
 			}
 		}
 
@@ -1475,10 +1475,8 @@ namespace Profile {
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
 		private void Settings_Load(object sender, System.EventArgs e) {
-			// "Activities.Activity" names the Activities table in the DataSet and its Activity
-			// column.
-			cbActivities.DisplayMember	= csActivityDisplay;
-			cbActivities.DataSource		= objActivitiesDataset;
+			cbActivities.DisplayMember	= csActivity;
+			cbActivities.DataSource		= objActivitiesDataset.Tables[csActivities];
 
 			this.Font					= GetScreenFont;
 			// Every control gets the screen font, including the Printer Font button. That is why

@@ -844,8 +844,8 @@ namespace Scheduler
 			cbActivity.DisplayMember=String.Empty;
 			Settings.objActivitiesDataset.Clear();
 			Settings.ActivitiesDataAdapter.Fill(Settings.objActivitiesDataset, "Activities");
-			cbActivity.DisplayMember="Activities.Activity";
-			cbActivity.DataSource=Settings.objActivitiesDataset;
+			cbActivity.DisplayMember="Activity";
+			cbActivity.DataSource=Settings.objActivitiesDataset.Tables["Activities"];
 			cbActivity.ResumeLayout();
 
 			cbFolderName.SuspendLayout();
@@ -853,8 +853,8 @@ namespace Scheduler
 			cbFolderName.DisplayMember=String.Empty;
 			objFolderDataset.Clear();
 			oleDbDataAdapterFolder.Fill(this.objFolderDataset, "Folders");
-			cbFolderName.DisplayMember="Folders.FolderName";
-			cbFolderName.DataSource=this.objFolderDataset;
+			cbFolderName.DisplayMember="FolderName";
+			cbFolderName.DataSource=this.objFolderDataset.Tables["Folders"];
 			cbFolderName.ResumeLayout();
 
 			RefillAppointments();
@@ -1363,6 +1363,37 @@ namespace Scheduler
 			catch (Exception eApptPP)
 			{
 				Utilities.DisplayErrorMessage(eApptPP.Message);
+			}
+		}
+
+		private void ApptPD_BeginPrint(object sender, PrintEventArgs evApptBP)
+		{
+			// The page's units are hundredths of an inch. The title spans the margin bounds; the
+			// time and phone columns are as wide as their widest text, and client and activity
+			// share the rest.
+			Font fntPrinter = Settings.GetPrinterFont;
+			prtStringFormat = new StringFormat(StringFormatFlags.NoWrap);
+			fLineSpacing = fntPrinter.GetHeight(100);
+			using (Bitmap bmpMeasure = new Bitmap(1, 1))
+			using (Graphics grfMeasure = Graphics.FromImage(bmpMeasure))
+			{
+				grfMeasure.PageUnit = GraphicsUnit.Inch;
+				grfMeasure.PageScale = 0.01f;
+				MeasureStringFunction MeasureString = grfMeasure.MeasureString;
+				float fTime = MeasureString(new string('0', Settings.ciTimeLength), fntPrinter).Width;
+				float fPhone = MeasureString(Settings.csFormatPhone, fntPrinter).Width;
+				float fLeft = ApptPgS.Bounds.Left + ApptPgS.Margins.Left;
+				float fWidth = ApptPgS.Bounds.Width - ApptPgS.Margins.Left - ApptPgS.Margins.Right;
+				float fShared = fWidth - fTime - 3 * fPhone - Settings.cfItemSeparationCount * Settings.cfItemSeparation;
+				// Each column starts one separation after the one before it.
+				PointF Column(PointF ptBefore, float fColumn) => new PointF(ptBefore.X + ptBefore.Y + Settings.cfItemSeparation, fColumn);
+				ptTitle = new PointF(fLeft, fWidth);
+				ptTime = new PointF(fLeft, fTime);
+				ptClient = Column(ptTime, fShared * Settings.cfMajorPercent);
+				ptActivity = Column(ptClient, fShared * Settings.cfMinorPercent);
+				ptHomePhone = Column(ptActivity, fPhone);
+				ptWorkPhone = Column(ptHomePhone, fPhone);
+				ptMobilePhone = Column(ptWorkPhone, fPhone);
 			}
 		}
 
