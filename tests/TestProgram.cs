@@ -104,16 +104,19 @@ namespace Scheduler.Tests
 		/// Answers the next modal dialog from a timer, while the call that opened it waits. The
 		/// answer gets the dialog; its result is what the answer returns.
 		/// </summary>
+		static readonly System.Collections.Generic.List<Form> Answers = new System.Collections.Generic.List<Form>();
+
 		public static Answered Answer(Action<Form> answer)
 		{
 			Answered answered = new Answered();
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (sender, e) =>
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !Answers.Contains(f));
 				if (dialog == null)
 					return;
 				timer.Dispose();
+				Answers.Add(dialog);
 				answered.Title = dialog.Text;
 				FieldInfo message = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 				answered.Message = message == null ? null : (string) message.GetValue(dialog);
@@ -131,7 +134,7 @@ namespace Scheduler.Tests
 			return Answer(dialog => Buttons(dialog).First(b => b.Text.Replace("&", "") == button).PerformClick());
 		}
 
-		static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
+		public static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
 		{
 			foreach (Control control in parent.Controls)
 			{

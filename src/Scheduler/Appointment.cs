@@ -215,8 +215,14 @@ namespace Scheduler
 
 		private void editCalendar_Validating(object sender, CancelEventArgs e)
 		{
-			if (Utilities.IsDate(editCalendar.Text,out dtCalendar))
+			// A date that does not parse leaves dtCalendar on the listed day, which the field is
+			// put back to.
+			DateTime dtEntered;
+			if (Utilities.IsDate(editCalendar.Text,out dtEntered))
+			{
+				dtCalendar = dtEntered;
 				e.Cancel = false;
+			}
 			else
 			{
 				e.Cancel=true;
