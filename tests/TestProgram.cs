@@ -31,17 +31,22 @@ namespace Scheduler.Tests
 			Ini = Path.Combine(Folder, "Scheduler.ini");
 			File.WriteAllLines(Ini, File.ReadAllLines(Path.Combine(Bin, "Scheduler.ini"))
 				.Select(line => line.StartsWith("DocumentDatabaseGroup=") ? "DocumentDatabaseGroup=" + Database : line).Concat(lines));
-			// The profile is the program's one static store: each test starts from its own file.
-			((StringDictionary) typeof(Settings).GetField("htProfile", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-			Settings.fpsMainForm = new FrameProfile();
 		}
 
-		/// <summary>
-		/// Main's steps up to the shown main window, without its message loop.
-		/// </summary>
 		public static Appointment Start(params string[] lines)
 		{
 			MakeProfile(lines);
+			return Restart();
+		}
+
+		/// <summary>
+		/// Main's steps on the test's profile up to the shown main window, without its message loop.
+		/// </summary>
+		public static Appointment Restart()
+		{
+			// The profile is the program's one static store: each start reads it from the file.
+			((StringDictionary) typeof(Settings).GetField("htProfile", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+			Settings.fpsMainForm = new FrameProfile();
 			Settings.ProfileFilePath = Ini;
 			Settings.LoadProfile();
 			Settings.Setup();

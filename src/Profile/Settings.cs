@@ -543,13 +543,13 @@ namespace Profile {
 
 		public static string InvalidStartTime {
 			get {
-				return GetProfileText(keyInvalidStartTime);
+				return GetProfileText(keyInvalidStartTime, sInvalidStartTime);
 			}
 		}
 
 		public static string InvalidEndTime {
 			get {
-				return GetProfileText(keyInvalidEndTime);
+				return GetProfileText(keyInvalidEndTime, sInvalidEndTime);
 			}
 		}
 
@@ -1541,6 +1541,8 @@ namespace Profile {
 			htProfile[keyDuration]			= editDuration.Text;
 			htProfile[keyStartTime]			= editStartTime.Text;
 			htProfile[keyEndTime]			= editEndTime.Text;
+			htProfile[keyInvalidStartTime]	= editInvalidStartTime.Text;
+			htProfile[keyInvalidEndTime]	= editInvalidEndTime.Text;
 			htProfile[keyActivity]			= cbActivities.Text;
 
 			// The assignment updates the shared status bar flag and stores the same value as "On"

@@ -277,11 +277,12 @@ namespace Scheduler
 			{
 				case 5:
 					// A five-character time is accepted only if it parses, sorts at or before
-					// Settings.sInvalidStartTime, and sorts at or after Settings.sInvalidEndTime.
+					// Settings.InvalidStartTime, and sorts at or after Settings.InvalidEndTime: the
+					// profile's invalid period, or the defaults where it has none.
 					// IsDate also overwrites dtCalendar.
 					if (Utilities.IsDate(sApptTime,out dtCalendar) &&
-						string.Compare(sApptTime, Settings.sInvalidStartTime) <= 0 &&
-            string.Compare(sApptTime, Settings.sInvalidEndTime) >=0)
+						string.Compare(sApptTime, Settings.InvalidStartTime) <= 0 &&
+            string.Compare(sApptTime, Settings.InvalidEndTime) >=0)
 						e.Cancel = false;
 					else
 					{
