@@ -1321,6 +1321,10 @@ namespace Scheduler
 				string  strHealthProvider;
 				strHealthProvider = "Date: " + editCalendar.Text + "   Group: " + editGrouping.Text;
 				ApptPPArgs = evApptPP;
+				// Points scaled by 0.72 are hundredths of an inch, the page's units, as the display
+				// unit is for a printer; Mono's PostScript output places text only by this form.
+				ApptPPArgs.Graphics.PageUnit = GraphicsUnit.Point;
+				ApptPPArgs.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
 
 				fLinePosition =ApptPPArgs.MarginBounds.Top;
 				float fBottomMargin = ApptPPArgs.MarginBounds.Bottom;
@@ -1375,8 +1379,8 @@ namespace Scheduler
 
 		private void ApptPD_BeginPrint(object sender, PrintEventArgs evApptBP)
 		{
-			// The page's units are hundredths of an inch. The title spans the margin bounds; the
-			// time and phone columns are as wide as their widest text, and client and activity
+			// The page's units are hundredths of an inch. The title spans the paper's width within
+			// the margins; the time and phone columns are as wide as their widest text, and client and activity
 			// share the rest.
 			Font fntPrinter = Settings.GetPrinterFont;
 			prtStringFormat = new StringFormat(StringFormatFlags.NoWrap);
@@ -1389,8 +1393,8 @@ namespace Scheduler
 				MeasureStringFunction MeasureString = grfMeasure.MeasureString;
 				float fTime = MeasureString(new string('0', Settings.ciTimeLength), fntPrinter).Width;
 				float fPhone = MeasureString(Settings.csFormatPhone, fntPrinter).Width;
-				float fLeft = ApptPgS.Bounds.Left + ApptPgS.Margins.Left;
-				float fWidth = ApptPgS.Bounds.Width - ApptPgS.Margins.Left - ApptPgS.Margins.Right;
+				float fLeft = ApptPgS.Margins.Left;
+				float fWidth = (ApptPgS.Landscape ? ApptPgS.PaperSize.Height : ApptPgS.PaperSize.Width) - fLeft - ApptPgS.Margins.Right;
 				float fShared = fWidth - fTime - 3 * fPhone - Settings.cfItemSeparationCount * Settings.cfItemSeparation;
 				// Each column starts one separation after the one before it.
 				PointF Column(PointF ptBefore, float fColumn) => new PointF(ptBefore.X + ptBefore.Y + Settings.cfItemSeparation, fColumn);
@@ -2528,6 +2532,7 @@ namespace Scheduler
 																								 this.menuWindowStatusBar});
 			this.menuWindow.ShowShortcut = false;
 			this.menuWindow.Text = "&Window";
+			this.menuWindow.Popup += new System.EventHandler(this.menuWindow_Popup);
 			// 
 			// menuWindowMaximize
 			// 
