@@ -80,20 +80,40 @@ namespace Scheduler.Tests
 			Assert.Equal(121, pages.Sum(page => Regex.Matches(page, @"^\d\d:\d\d", RegexOptions.Multiline).Count));
 		}
 
+		/// <summary>
+		/// Whether anything is drawn in the area, on a page image where a pixel is a hundredth of an inch.
+		/// </summary>
+		static bool Inked(Bitmap page, Rectangle area)
+		{
+			for (int x = area.Left; x < area.Right; x++)
+				for (int y = area.Top; y < area.Bottom; y++)
+					if (page.GetPixel(x, y).GetBrightness() < 0.5f)
+						return true;
+			return false;
+		}
+
 		[Fact]
 		public void PreviewShowsTheSamePages()
 		{
 			int count = 0;
+			Bitmap first = null;
 			using (Appointment form = LongDay())
 			{
 				Answer(preview =>
 				{
-					count = PreviewPages(preview).Length;
+					PreviewPageInfo[] pages = PreviewPages(preview);
+					count = pages.Length;
+					first = new Bitmap(pages[0].Image);
 					preview.Close();
 				});
 				Menu(form, "File", "Preview").PerformClick();
 			}
 			Assert.Equal(3, count);
+			// The title line at the top margin, the 08:00 slot's time, and 08:05's client beside its time.
+			Assert.True(Inked(first, new Rectangle(50, 50, 300, 20)));
+			Assert.True(Inked(first, new Rectangle(50, 110, 40, 20)));
+			Assert.True(Inked(first, new Rectangle(100, 130, 200, 20)));
+			Assert.False(Inked(first, new Rectangle(100, 110, 200, 20)));
 		}
 
 		[Fact]

@@ -1323,8 +1323,11 @@ namespace Scheduler
 				ApptPPArgs = evApptPP;
 				// Points scaled by 0.72 are hundredths of an inch, the page's units, as the display
 				// unit is for a printer; Mono's PostScript output places text only by this form.
-				ApptPPArgs.Graphics.PageUnit = GraphicsUnit.Point;
-				ApptPPArgs.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+				if (!ApptPD.PrintController.IsPreview)
+				{
+					ApptPPArgs.Graphics.PageUnit = GraphicsUnit.Point;
+					ApptPPArgs.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+				}
 
 				fLinePosition =ApptPPArgs.MarginBounds.Top;
 				float fBottomMargin = ApptPPArgs.MarginBounds.Bottom;
