@@ -60,6 +60,18 @@ namespace Scheduler.Tests
 			Application.DoEvents();
 		}
 
+		/// <summary>
+		/// Today's list with one stored appointment, at 10:00, selected.
+		/// </summary>
+		static Appointment StartOnAdamsAtTen()
+		{
+			Appointment form = Start();
+			AddAppointment(Today, "10:00", "Adams Ruth 1950-04-02", "Checkup");
+			Menu(form, "File", "Refresh").PerformClick();
+			Select(form, "10:00");
+			return form;
+		}
+
 		static DataTable Schedule()
 		{
 			return Query("SELECT * FROM Schedule ORDER BY ScheduleID");
@@ -141,11 +153,8 @@ namespace Scheduler.Tests
 		[Fact]
 		public void SelectingALineShowsItsAppointmentOrANewBooking()
 		{
-			using (Appointment form = Start())
+			using (Appointment form = StartOnAdamsAtTen())
 			{
-				AddAppointment(Today, "10:00", "Adams Ruth 1950-04-02", "Checkup");
-				Menu(form, "File", "Refresh").PerformClick();
-				Select(form, "10:00");
 				Assert.Equal(Today, Get<Control>(form, "editDate").Text);
 				Assert.Equal("10:00", Get<Control>(form, "editTime").Text);
 				Assert.Equal("Adams Ruth 1950-04-02", Get<Control>(form, "cbFolderName").Text);
@@ -233,11 +242,8 @@ namespace Scheduler.Tests
 		[Fact]
 		public void EditUpdatesTheRowInPlace()
 		{
-			using (Appointment form = Start())
+			using (Appointment form = StartOnAdamsAtTen())
 			{
-				AddAppointment(Today, "10:00", "Adams Ruth 1950-04-02", "Checkup");
-				Menu(form, "File", "Refresh").PerformClick();
-				Select(form, "10:00");
 				Press(form, "btnEdit");
 				Type(form, "editTime", "11:15");
 				Pick(form, "cbActivity", "Follow-up");
@@ -253,11 +259,8 @@ namespace Scheduler.Tests
 		[Fact]
 		public void DeleteRemovesTheRowOnlyWhenConfirmed()
 		{
-			using (Appointment form = Start())
+			using (Appointment form = StartOnAdamsAtTen())
 			{
-				AddAppointment(Today, "10:00", "Adams Ruth 1950-04-02", "Checkup");
-				Menu(form, "File", "Refresh").PerformClick();
-				Select(form, "10:00");
 				Answered answered = Click("Cancel");
 				Press(form, "btnDelete");
 				Assert.Equal("Delete the highlighted record?", answered.Message);
@@ -340,11 +343,8 @@ namespace Scheduler.Tests
 		[Fact]
 		public void CopyPutsTheClientNameOnTheClipboard()
 		{
-			using (Appointment form = Start())
+			using (Appointment form = StartOnAdamsAtTen())
 			{
-				AddAppointment(Today, "10:00", "Adams Ruth 1950-04-02", "Checkup");
-				Menu(form, "File", "Refresh").PerformClick();
-				Select(form, "10:00");
 				Menu(form, "File", "Copy").PerformClick();
 				Assert.Equal("Adams Ruth 1950-04-02", Clipboard.GetText());
 			}
