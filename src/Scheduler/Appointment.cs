@@ -1383,8 +1383,8 @@ namespace Scheduler
 		private void ApptPD_BeginPrint(object sender, PrintEventArgs evApptBP)
 		{
 			// The page's units are hundredths of an inch. The title spans the paper's width within
-			// the margins; the time and phone columns are as wide as their widest text, and client and activity
-			// share the rest.
+			// the margins; the time and phone columns are as wide as their widest text, and client
+			// and activity share the rest.
 			Font fntPrinter = Settings.GetPrinterFont;
 			prtStringFormat = new StringFormat(StringFormatFlags.NoWrap);
 			fLineSpacing = fntPrinter.GetHeight(100);
