@@ -307,9 +307,9 @@ namespace Scheduler.Tests
 						ListBox list = ((FoundForm) foundForm).FoundListBox;
 						found = list.Items.Cast<string>().ToArray();
 						list.SelectedIndex = 1;
-						Buttons(foundForm, "Ok");
+						PushButton(foundForm, "Ok");
 					});
-					Buttons(find, "Find");
+					PushButton(find, "Find");
 				});
 				Press(form, "btnSearch");
 				Assert.Equal(new[] { "3  " + Day(5) + " 14:00  Chen Li 1978-06-15  Follow-up", "2  " + Day(-10) + " 09:15  Chen Li 1978-06-15  Checkup" }, found);
@@ -317,11 +317,6 @@ namespace Scheduler.Tests
 				Assert.Equal("2", Get<Control>(form, "editGrouping").Text);
 				Assert.Equal("09:15  Chen Li 1978-06-15,  Checkup,  H:217-555-0101", Lines(form)[1]);
 			}
-		}
-
-		static void Buttons(Form dialog, string text)
-		{
-			dialog.Controls.Cast<Control>().OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
 		}
 
 		[Fact]

@@ -33,7 +33,7 @@ namespace Scheduler.Tests
 			{
 				ListBox families = fontDialog.Controls.OfType<ListBox>().First(list => list.Items.Cast<object>().Any(item => item.ToString() == family));
 				families.SelectedItem = families.Items.Cast<object>().First(item => item.ToString() == family);
-				Buttons(fontDialog).First(b => b.Text == "OK").PerformClick();
+				PushButton(fontDialog, "OK");
 			});
 			Get<Button>(dialog, button).PerformClick();
 		}
@@ -148,7 +148,7 @@ namespace Scheduler.Tests
 					{
 						Label name = files.Controls.OfType<Label>().First(label => label.Text == "File name:");
 						files.Controls.OfType<ComboBox>().OrderBy(box => Math.Abs(box.Top - name.Top)).First().Text = other;
-						Buttons(files).First(b => b.Text == "Open").PerformClick();
+						PushButton(files, "Open");
 					});
 					Get<Button>(dialog, "btnDatabaseGroup").PerformClick();
 					chosen = Get<Control>(dialog, "editDatabaseGroup").Text;

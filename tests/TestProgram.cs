@@ -136,10 +136,18 @@ namespace Scheduler.Tests
 		/// </summary>
 		public static Answered Click(string button)
 		{
-			return Answer(dialog => Buttons(dialog).First(b => b.Text.Replace("&", "") == button).PerformClick());
+			return Answer(dialog => PushButton(dialog, button));
 		}
 
-		public static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
+		/// <summary>
+		/// Presses the dialog's button that shows the given text.
+		/// </summary>
+		public static void PushButton(Control dialog, string text)
+		{
+			Buttons(dialog).First(b => b.Text.Replace("&", "") == text).PerformClick();
+		}
+
+		static System.Collections.Generic.IEnumerable<Button> Buttons(Control parent)
 		{
 			foreach (Control control in parent.Controls)
 			{
