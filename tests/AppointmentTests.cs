@@ -214,6 +214,7 @@ namespace Scheduler.Tests
 		{
 			using (Appointment form = Start())
 			{
+				Press(form, "btnNavNextDay");
 				Press(form, "btnAdd");
 				Pick(form, "cbFolderName", "Chen");
 				foreach (string time in new[] { "25:99", "19:00", "07:30" })
@@ -224,6 +225,8 @@ namespace Scheduler.Tests
 					Press(form, "btnSave");
 					Assert.Equal("An invalid TIME was entered.\nTry again.", first.Message);
 					Assert.Equal("Invalid Entry!", first.Title);
+					Assert.Equal(Day(1), Get<Control>(form, "editCalendar").Text);
+					Assert.Equal(Day(1), Get<Control>(form, "editDate").Text);
 				}
 				foreach (string time in new[] { "09", "09:" })
 				{
@@ -233,9 +236,15 @@ namespace Scheduler.Tests
 					Assert.Equal("09:00", Get<Control>(form, "editTime").Text);
 					Assert.Equal("An invalid TIME was entered.\nTry again.", answered.Message);
 				}
+				Type(form, "editDate", "2026/02/30");
+				Click("OK");
+				Click("OK");
+				Press(form, "btnSave");
+				Assert.Equal(Day(1), Get<Control>(form, "editDate").Text);
 				Assert.Equal(0, Schedule().Rows.Count);
 				Press(form, "btnSave");
 				Assert.Equal("09:00", Schedule().Rows[0]["ApptTime"]);
+				Assert.Equal(Day(1), Schedule().Rows[0]["ApptDate"]);
 			}
 		}
 
@@ -244,8 +253,18 @@ namespace Scheduler.Tests
 		{
 			using (Appointment form = StartOnAdamsAtTen())
 			{
+				// An activity picked in an add that was cancelled is not what the next edit stores.
+				Press(form, "btnAdd");
+				Pick(form, "cbActivity", "Lab Test");
+				Press(form, "btnCancel");
+				Select(form, "10:00");
 				Press(form, "btnEdit");
 				Type(form, "editTime", "11:15");
+				Press(form, "btnSave");
+				Assert.Equal("Checkup", Schedule().Rows[0]["Activity"]);
+
+				Select(form, "11:15");
+				Press(form, "btnEdit");
 				Pick(form, "cbActivity", "Follow-up");
 				Press(form, "btnSave");
 				DataRow row = Schedule().Rows.Cast<DataRow>().Single();
@@ -315,7 +334,11 @@ namespace Scheduler.Tests
 				Assert.Equal(new[] { "3  " + Day(5) + " 14:00  Chen Li 1978-06-15  Follow-up", "2  " + Day(-10) + " 09:15  Chen Li 1978-06-15  Checkup" }, found);
 				Assert.Equal(Day(-10), Get<Control>(form, "editCalendar").Text);
 				Assert.Equal("2", Get<Control>(form, "editGrouping").Text);
+				Assert.Equal(DateTime.Now.AddDays(-10).DayOfWeek.ToString(), Get<Control>(form, "editWeekDay").Text);
 				Assert.Equal("09:15  Chen Li 1978-06-15,  Checkup,  H:217-555-0101", Lines(form)[1]);
+				// An empty slot of that list is booked in the found group.
+				Select(form, "09:00");
+				Assert.Equal("2", Get<Control>(form, "editGrouping").Text);
 			}
 		}
 
@@ -332,6 +355,11 @@ namespace Scheduler.Tests
 				Assert.Equal("3 Pine Road", client.Controls.Find("editStreet", true)[0].Text);
 				Assert.Equal("B-1003", client.Controls.Find("editBillingID", true)[0].Text);
 				client.Close();
+
+				// A name typed for a client who has no folder opens no record.
+				Pick(form, "cbFolderName", "Doe Jane");
+				Menu(form, "File", "Demographics").PerformClick();
+				Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Scheduler);
 			}
 		}
 

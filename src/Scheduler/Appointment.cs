@@ -176,8 +176,6 @@ namespace Scheduler
 
         Controls.Add(StatusBarUtilities.StatusBarUtility);
         this.menuWindowStatusBar.Checked = Settings.bStatusBar;
-          // The extra four pixels give each schedule line a little padding above the font height.
-          lbSchedule.ItemHeight = (int)lbSchedule.Font.GetHeight()+4;
         lbSchedule.HorizontalScrollbar = Settings.bHorizontalScroll;
         
 				// Initialize Controls
@@ -260,7 +258,8 @@ namespace Scheduler
 
 		private void editDate_Validating(object sender, CancelEventArgs e)
 		{
-			if (Utilities.IsDate(editDate.Text,out dtCalendar))
+			DateTime dtEntered;
+			if (Utilities.IsDate(editDate.Text,out dtEntered))
 				e.Cancel = false;
 			else
 			{
@@ -279,8 +278,8 @@ namespace Scheduler
 					// A five-character time is accepted only if it parses, sorts at or before
 					// Settings.InvalidStartTime, and sorts at or after Settings.InvalidEndTime: the
 					// profile's invalid period, or the defaults where it has none.
-					// IsDate also overwrites dtCalendar.
-					if (Utilities.IsDate(sApptTime,out dtCalendar) &&
+					DateTime dtEntered;
+					if (Utilities.IsDate(sApptTime,out dtEntered) &&
 						string.Compare(sApptTime, Settings.InvalidStartTime) <= 0 &&
             string.Compare(sApptTime, Settings.InvalidEndTime) >=0)
 						e.Cancel = false;
@@ -551,6 +550,8 @@ namespace Scheduler
 						// edited cannot change under the form.
 						editCalendar.ReadOnly = editGrouping.ReadOnly = true;
 						cbFolderName.Enabled = cbActivity.Enabled = true;
+						// The activity of an earlier add or edit is not kept: Save reads the box.
+						strActivity = null;
 					}
 
 					break;
@@ -712,7 +713,7 @@ namespace Scheduler
 										editCalendar.Text = drRowList[iRecs]["ApptDate"].ToString();
 										editTime.Text = drRowList[iRecs]["ApptTime"].ToString();
 										editGrouping.Text = drRowList[iRecs]["Grouping"].ToString();
-										ListLoad();
+										evtChangeSchedule(this,null);
 									}
 								} // DialogResult.Ok
 							} // Data Rows
@@ -736,9 +737,9 @@ namespace Scheduler
 		{
 			try
 			{
-        // The combo index doubles as the Folders row index, because the combo is bound to that
-        // table.
-        int iCurrentSelect = cbFolderName.SelectedIndex;
+        // The index of the name shown is also the Folders row index, because the combo is bound
+        // to that table. A typed name that is in no folder finds none.
+        int iCurrentSelect = cbFolderName.FindStringExact(cbFolderName.Text);
 				if (iCurrentSelect >= 0)
 				{
 					using (OleDbCommand commandClient = new OleDbCommand
@@ -1038,9 +1039,8 @@ namespace Scheduler
 				iKey = -1;
 				int iCurr;
 				System.ComponentModel.CancelEventArgs ee = new CancelEventArgs();
-				// Order matters here. Each validator stores its parse in dtCalendar through the
-				// out argument. The calendar check runs last so that dtCalendar ends on the listed
-				// day rather than on the parsed time.
+				// Only the calendar check stores its parse in dtCalendar, so a refused time or date
+				// leaves the listed day for the error path to put back.
 				editTime_Validating(this,ee);
 				if (!ee.Cancel)
 				{
@@ -1575,6 +1575,10 @@ namespace Scheduler
 			this.Font = Settings.GetScreenFont;
 			foreach (Control cntrlThis in Controls)
 				cntrlThis.Font = this.Font;
+			// The extra four pixels give each schedule line a little padding above the font height.
+			lbSchedule.ItemHeight = (int)lbSchedule.Font.GetHeight()+4;
+			// The controls are laid out again for the sizes the screen font gave them.
+			Appointment_Resize(this,null);
 			iKey = -1;
 			SetEntry(Settings.eAction.View);
 		}
