@@ -1399,15 +1399,15 @@ namespace Scheduler
 				float fLeft = ApptPgS.Margins.Left;
 				float fWidth = (ApptPgS.Landscape ? ApptPgS.PaperSize.Height : ApptPgS.PaperSize.Width) - fLeft - ApptPgS.Margins.Right;
 				float fShared = fWidth - fTime - 3 * fPhone - Settings.cfItemSeparationCount * Settings.cfItemSeparation;
-				// Each column starts one separation after the one before it.
-				PointF Column(PointF ptBefore, float fColumn) => new PointF(ptBefore.X + ptBefore.Y + Settings.cfItemSeparation, fColumn);
+				// Each point holds a column's start and width; a column starts one separation after
+				// the end of the one before it.
 				ptTitle = new PointF(fLeft, fWidth);
 				ptTime = new PointF(fLeft, fTime);
-				ptClient = Column(ptTime, fShared * Settings.cfMajorPercent);
-				ptActivity = Column(ptClient, fShared * Settings.cfMinorPercent);
-				ptHomePhone = Column(ptActivity, fPhone);
-				ptWorkPhone = Column(ptHomePhone, fPhone);
-				ptMobilePhone = Column(ptWorkPhone, fPhone);
+				ptClient = new PointF(ptTime.X + ptTime.Y + Settings.cfItemSeparation, fShared * Settings.cfMajorPercent);
+				ptActivity = new PointF(ptClient.X + ptClient.Y + Settings.cfItemSeparation, fShared * Settings.cfMinorPercent);
+				ptHomePhone = new PointF(ptActivity.X + ptActivity.Y + Settings.cfItemSeparation, fPhone);
+				ptWorkPhone = new PointF(ptHomePhone.X + ptHomePhone.Y + Settings.cfItemSeparation, fPhone);
+				ptMobilePhone = new PointF(ptWorkPhone.X + ptWorkPhone.Y + Settings.cfItemSeparation, fPhone);
 			}
 		}
 
