@@ -384,7 +384,8 @@ namespace Scheduler.Tests
 				Press(form, "btnNavNextDay");
 				Press(form, "btnNavPrevDay");
 				Assert.Equal("10:00", Lines(form)[4]);
-				Menu(form, "File", "Refresh").PerformClick();
+				// Refresh's shortcut, Ctrl+F, as the window gets the key.
+				typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), Keys.Control | Keys.F });
 				Assert.StartsWith("10:00  Adams Ruth", Lines(form)[4]);
 				Assert.Contains(Get<ComboBox>(form, "cbActivity").Items.Cast<DataRowView>(), item => (string) item["Activity"] == "Lab Work");
 				Assert.Contains(Get<ComboBox>(form, "cbFolderName").Items.Cast<DataRowView>(), item => (string) item["FolderName"] == "Diaz Ana 1990-01-01");

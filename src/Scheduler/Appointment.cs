@@ -2294,7 +2294,6 @@ namespace Scheduler
 																						 this.menuFileSettings,
 																						 this.menuSeparator3,
 																						 this.menuFileClose});
-			this.menuFile.Shortcut = System.Windows.Forms.Shortcut.CtrlF;
 			this.menuFile.Text = "&File";
 			// 
 			// menuFileAdd
