@@ -26,14 +26,11 @@ namespace UtilityLibrary
 
 		/// <summary>
 		/// True when the text parses as a date or a time, such as "yyyy/MM/dd" or "hh:mm". A time
-		/// alone gives that time of today; text that does not parse gives the current time.
+		/// alone gives that time of today.
 		/// </summary>
 		public static bool IsDate(string strDate, out DateTime dtDate)
 		{
-			if (DateTime.TryParse(strDate, out dtDate))
-				return true;
-			dtDate = DateTime.Now;
-			return false;
+			return DateTime.TryParse(strDate, out dtDate);
 		}
 	}
 }
