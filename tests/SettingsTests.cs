@@ -57,6 +57,8 @@ namespace Scheduler.Tests
 					Get<CheckBox>(dialog, "ckbStatusBar").Checked = false;
 					Get<Control>(dialog, "editVerticalMarginTop").Text = "75";
 					Get<RadioButton>(dialog.Controls["groupBoxOrientation"], "radioButtonPortrait").Checked = true;
+					// A click on the dialog's empty area keeps what was typed.
+					typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog, new object[] { EventArgs.Empty });
 				}, "btnSave");
 				Assert.True(form.IsDisposed);
 			}
@@ -78,12 +80,25 @@ namespace Scheduler.Tests
 		[Fact]
 		public void CancelLeavesTheProfileFileAsItWas()
 		{
-			using (Appointment form = Start())
+			// A profile without margins: the dialog offers half an inch, which Page Setup then reads.
+			MakeProfile();
+			File.WriteAllLines(Ini, File.ReadAllLines(Ini).Where(line => !line.Contains("Margin")));
+			using (Appointment form = Restart())
 			{
 				byte[] before = File.ReadAllBytes(Ini);
-				InSettings(form, dialog => Get<Control>(dialog, "editEditor").Text = "Dr. Lee", "btnCancel");
+				string margin = null;
+				InSettings(form, dialog =>
+				{
+					Get<Control>(dialog, "editEditor").Text = "Dr. Lee";
+					margin = Get<Control>(dialog, "editVerticalMarginTop").Text;
+				}, "btnCancel");
 				Assert.Equal(before, File.ReadAllBytes(Ini));
 				Assert.False(form.IsDisposed);
+				Assert.Equal("50", margin);
+				Answered setup = Answer(dialog => dialog.Close());
+				Menu(form, "File", "Page Setup").PerformClick();
+				Assert.Null(setup.Message);
+				Assert.Equal("Page Setup", setup.Title);
 			}
 		}
 

@@ -104,7 +104,7 @@ namespace Profile {
 			csOne				= "1",
 			dftTrue				= "On",
 			dftFalse			= "Off",
-			csdfMargin			= "0.5",
+			csdfMargin			= "50",
 
 			csHdrSeparator		= "..",						//<= HdrSeparator
 			csSeparator			= "..",						//<= Separator
@@ -1379,7 +1379,6 @@ namespace Profile {
 			this.StartPosition				= System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Tag						= "The program default settings.";
 			this.Text						= "Settings";
-			this.Click						+= new System.EventHandler(this.Settings_Load);
 			this.Load						+= new System.EventHandler(this.Settings_Load);
 			this.groupBoxOrientation.ResumeLayout(false);
 			this.ResumeLayout(false);
