@@ -184,6 +184,14 @@ namespace Scheduler.Tests
 				Assert.Equal("217-555-0201", Get<Control>(form, "editHomePhone").Text);
 				Assert.Equal("tom.baker@example.com", Get<Control>(form, "editEmail").Text);
 				Pick(form, "cbActivity", "Vaccination");
+				// A resize keeps the entries, and so does a save that the database refuses.
+				form.Width += 40;
+				Sql("CREATE TRIGGER Busy BEFORE INSERT ON Schedule BEGIN SELECT RAISE(ABORT, 'The database is busy.'); END");
+				Answered refused = Click("OK");
+				Press(form, "btnSave");
+				Assert.Contains("The database is busy.", refused.Message);
+				Assert.Equal(0, Schedule().Rows.Count);
+				Sql("DROP TRIGGER Busy");
 				Press(form, "btnSave");
 
 				DataRow row = Schedule().Rows.Cast<DataRow>().Single();
@@ -300,7 +308,11 @@ namespace Scheduler.Tests
 			{
 				Press(form, "btnAdd");
 				Pick(form, "cbFolderName", "Adams");
-				Press(form, "btnCancel");
+				// Ctrl+C in a field is the copy key; Cancel's key is Ctrl+Shift+C.
+				Get<Control>(form, "editHomePhone").Focus();
+				Key(form, Keys.Control | Keys.C);
+				Assert.True(Get<Button>(form, "btnSave").Visible);
+				Key(form, Keys.Control | Keys.Shift | Keys.C);
 				Assert.Equal(0, Schedule().Rows.Count);
 				Assert.True(Get<Button>(form, "btnAdd").Visible);
 				Assert.False(Get<Button>(form, "btnSave").Visible);
@@ -354,7 +366,11 @@ namespace Scheduler.Tests
 				Assert.Equal("Chen", client.Controls.Find("editLastName", true)[0].Text);
 				Assert.Equal("3 Pine Road", client.Controls.Find("editStreet", true)[0].Text);
 				Assert.Equal("B-1003", client.Controls.Find("editBillingID", true)[0].Text);
-				client.Close();
+				// Ctrl+C copies from a field; Close's key is Ctrl+F4.
+				Key(client, Keys.Control | Keys.C);
+				Assert.False(client.IsDisposed);
+				Key(client, Keys.Control | Keys.F4);
+				Assert.True(client.IsDisposed);
 
 				// A name typed for a client who has no folder opens no record.
 				Pick(form, "cbFolderName", "Doe Jane");
@@ -385,7 +401,7 @@ namespace Scheduler.Tests
 				Press(form, "btnNavPrevDay");
 				Assert.Equal("10:00", Lines(form)[4]);
 				// Refresh's shortcut, Ctrl+F, as the window gets the key.
-				typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), Keys.Control | Keys.F });
+				Key(form, Keys.Control | Keys.F);
 				Assert.StartsWith("10:00  Adams Ruth", Lines(form)[4]);
 				Assert.Contains(Get<ComboBox>(form, "cbActivity").Items.Cast<DataRowView>(), item => (string) item["Activity"] == "Lab Work");
 				Assert.Contains(Get<ComboBox>(form, "cbFolderName").Items.Cast<DataRowView>(), item => (string) item["FolderName"] == "Diaz Ana 1990-01-01");

@@ -91,6 +91,15 @@ namespace Scheduler.Tests
 			return (T) parent.Controls[name];
 		}
 
+		/// <summary>
+		/// A key pressed in the window, as the window gets it before the field that has the focus.
+		/// </summary>
+		public static void Key(Form form, Keys keys)
+		{
+			typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new Message(), keys });
+			Application.DoEvents();
+		}
+
 		public static string[] Lines(Form form)
 		{
 			return Get<ListBox>(form, "lbSchedule").Items.Cast<object>().Select(item => item.ToString()).ToArray();

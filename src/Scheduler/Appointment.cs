@@ -701,13 +701,13 @@ namespace Scheduler
 								}
 								DialogResult drfForm = foundForm.ShowDialog();
 								iRecs=foundForm.FoundListBox.SelectedIndex;
+								foundForm.Dispose();
 								if (drfForm == DialogResult.OK)
 								{
 									// OK with nothing selected opens the first, most recent,
 									// match.
 									if (iRecs < 0)
 										iRecs = 0;
-									foundForm.Dispose();
 									if (iRecs < foundForm.FoundListBox.Items.Count)
 									{
 										editCalendar.Text = drRowList[iRecs]["ApptDate"].ToString();
@@ -1081,7 +1081,7 @@ namespace Scheduler
 									AppointmentDataTable.AcceptChanges();
 								}
 								else
-									throw (new SystemException("Edit selection is not in the list. File error, aborting program execution!"));
+									throw (new SystemException("Edit selection is not in the list. File error!"));
 								
 							}
 							this.ListLoad();
@@ -1099,8 +1099,9 @@ namespace Scheduler
 			}
 			catch (SystemException eSave)
 			{
+				// The table drops what this save changed, and the form keeps the entries to save again.
+				AppointmentDataTable.RejectChanges();
 				Utilities.DisplayErrorMessage(eSave.Message);
-				Environment.Exit(1);
 			}
 			catch (Exception eSave)
 			{
@@ -1444,9 +1445,9 @@ namespace Scheduler
 				// Each print or preview gets a new document whose handlers are attached in
 				// SetupPrintDocument, and it is disposed when the dialog closes.
 				using (ApptPD = new PrintDocument())
+				using (PrintPreviewDialog objPreview = new System.Windows.Forms.PrintPreviewDialog())
 				{
 					SetupPrintDocument();
-					PrintPreviewDialog objPreview = new System.Windows.Forms.PrintPreviewDialog();
 					objPreview.Document = ApptPD;
 					Form objForm;
 					objForm = objPreview.FindForm();  
@@ -1565,8 +1566,10 @@ namespace Scheduler
 			if (cbActivity.Size.Width < iStatusFix)
 				cbActivity.DropDownWidth = iStatusFix;
 
-      // Every resize reloads the day, which also passes through the timed refill in ListLoad.
-      this.DisplayCalendarDay();
+      // A resize while viewing reloads the day, which also passes through the timed refill in
+      // ListLoad; an add or edit keeps its entries.
+      if (eLastAct.Equals(Settings.eAction.View))
+        this.DisplayCalendarDay();
 		}
 
 		private void Appointment_Load(object sender, System.EventArgs e)
@@ -2323,7 +2326,7 @@ namespace Scheduler
 			// menuFileCancel
 			// 
 			this.menuFileCancel.Index = 3;
-			this.menuFileCancel.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
+			this.menuFileCancel.Shortcut = System.Windows.Forms.Shortcut.CtrlShiftC;
 			this.menuFileCancel.Text = "&Cancel";
 			this.menuFileCancel.Click += new System.EventHandler(this.menuFileCancel_Click);
 			this.menuFileCancel.Select += new System.EventHandler(this.menuFileCancel_Select);

@@ -788,7 +788,7 @@ namespace Scheduler
 			// menuFileClose
 			// 
 			this.menuFileClose.Index = 0;
-			this.menuFileClose.Shortcut = System.Windows.Forms.Shortcut.CtrlC;
+			this.menuFileClose.Shortcut = System.Windows.Forms.Shortcut.CtrlF4;
 			this.menuFileClose.Text = "&Close";
 			this.menuFileClose.Click += new System.EventHandler(this.btnClose_Click);
 			this.menuFileClose.Select += new System.EventHandler(this.menuFileClose_Select);
