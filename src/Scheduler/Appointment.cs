@@ -271,8 +271,7 @@ namespace Scheduler
 		private void editTime_Validating(object sender, CancelEventArgs e)
 		{
 			sApptTime = editTime.Text;
-			int iColon=sApptTime.Length;
-			switch (iColon)
+			switch (sApptTime.Length)
 			{
 				case 5:
 					// A five-character time is accepted only if it parses, sorts at or before
@@ -365,11 +364,11 @@ namespace Scheduler
 									objFolderDataset.Tables["Folders"].Rows[iCurrentSelect]["FolderID"]);
 								using (OleDbDataAdapter dataAdapterClient = new OleDbDataAdapter(commandClient))
 								{
-									using (DataSet objOleDbDataSetDepress = new DataSet())
+									using (DataSet objClientDataset = new DataSet())
 									{
-										if (dataAdapterClient.Fill(objOleDbDataSetDepress,"Clients") > 0)
+										if (dataAdapterClient.Fill(objClientDataset,"Clients") > 0)
 										{
-											DataRow dataRowClient=objOleDbDataSetDepress.Tables["Clients"].Rows[0];
+											DataRow dataRowClient=objClientDataset.Tables["Clients"].Rows[0];
 											iClientID = (int) dataRowClient["ClientID"];
 											editHomePhone.Text = dataRowClient["HomePhone"].ToString();
 											editWorkPhone.Text = dataRowClient["WorkPhone"].ToString();
@@ -753,11 +752,11 @@ namespace Scheduler
 							objFolderDataset.Tables["Folders"].Rows[iCurrentSelect]["FolderID"]);
 						using (OleDbDataAdapter dataAdapterClient = new OleDbDataAdapter(commandClient))
 						{
-							using (DataSet objOleDbDataSetDepress = new DataSet())
+							using (DataSet objClientDataset = new DataSet())
 							{
-								if (dataAdapterClient.Fill(objOleDbDataSetDepress,"Clients") > 0)
+								if (dataAdapterClient.Fill(objClientDataset,"Clients") > 0)
 								{
-                  Scheduler schedulerForm = new Scheduler(objOleDbDataSetDepress.Tables["Clients"].Rows[0]);
+                  Scheduler schedulerForm = new Scheduler(objClientDataset.Tables["Clients"].Rows[0]);
                   schedulerForm.Show();
 								}
 							}
@@ -1319,8 +1318,7 @@ namespace Scheduler
 		{
 			try
 			{
-				string  strHealthProvider;
-				strHealthProvider = "Date: " + editCalendar.Text + "   Group: " + editGrouping.Text;
+				string strTitle = "Date: " + editCalendar.Text + "   Group: " + editGrouping.Text;
 				ApptPPArgs = evApptPP;
 				// Points scaled by 0.72 are hundredths of an inch, the page's units, as the display
 				// unit is for a printer; Mono's PostScript output places text only by this form.
@@ -1333,7 +1331,7 @@ namespace Scheduler
 				fLinePosition =ApptPPArgs.MarginBounds.Top;
 				float fBottomMargin = ApptPPArgs.MarginBounds.Bottom;
 
-				DrawField(strHealthProvider,ptTitle);
+				DrawField(strTitle,ptTitle);
 				fLinePosition+=fLineSpacing;
 				DrawField("Time",ptTime);
 				DrawField("ClientName",ptClient);
