@@ -781,7 +781,7 @@ namespace Profile {
 		}
 
 		private static Font PutProfileFont(int iFont, Font fnt) {
-			htProfile[fntFamily[iFont]] = fnt.Name.ToString();
+			htProfile[fntFamily[iFont]] = fnt.Name;
 			htProfile[fntPoints[iFont]] = fnt.SizeInPoints.ToString();
 			// The style is saved as its integer flags, so Bold plus Italic is stored as 3.
 			htProfile[fntStyle[iFont]]  = ((int) fnt.Style).ToString();
@@ -798,7 +798,7 @@ namespace Profile {
 		/// The match against "On" ignores case. Empty, missing or any other text counts as false.
 		/// </summary>
 		private static bool StringToBool(string strBool) {
-			return (string.Compare(strBool, dftTrue, true) == 0 ? true : false);
+			return string.Compare(strBool, dftTrue, true) == 0;
 		}
 
 		#region Form Setup Phase
@@ -1395,7 +1395,7 @@ namespace Profile {
 			// The sender's TabIndex picks the slot in fntSettings. Screen Font has TabIndex 0 and
 			// Printer Font has 1, which match the screen and printer slots, so changing the tab
 			// order of these two buttons changes which font is edited.
-			int iTabIndex				= Convert.ToInt32(((Button) sender).TabIndex);
+			int iTabIndex				= ((Button) sender).TabIndex;
 			fnt.Font					= fntSettings[iTabIndex];
 
 			// Only the button's font changes here. menuSave_Click reads the font back from each

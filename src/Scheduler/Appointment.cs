@@ -284,7 +284,7 @@ namespace Scheduler
 						e.Cancel = false;
 					else
 					{
-						MessageBox.Show((IWin32Window) this, "An invalid TIME was entered.\nTry again.", cptEntryStatement);
+						MessageBox.Show(this, "An invalid TIME was entered.\nTry again.", cptEntryStatement);
 						e.Cancel=true;
 						editTime.SelectAll();
 						editTime.Focus();
@@ -311,14 +311,14 @@ namespace Scheduler
 					}
 					else
 					{
-						MessageBox.Show((IWin32Window) this, "An invalid TIME was entered.\nTry again.", cptEntryStatement);
+						MessageBox.Show(this, "An invalid TIME was entered.\nTry again.", cptEntryStatement);
 						e.Cancel = true;
 						editTime.SelectAll();
 						editTime.Focus();
 					}
 					break;
 				default:
-					MessageBox.Show((IWin32Window) this, "An invalid TIME was entered.\nTry again.", cptEntryStatement);
+					MessageBox.Show(this, "An invalid TIME was entered.\nTry again.", cptEntryStatement);
 					e.Cancel = true;
 					editTime.SelectAll();
 					editTime.Focus();
@@ -342,7 +342,7 @@ namespace Scheduler
 			{
 				if (cbFolderName.Enabled)
 				{
-					strName = cbFolderName.Text.ToString();
+					strName = cbFolderName.Text;
 					cbFolderName.DroppedDown=false;
 					if (strName.Length > 0)
 					{
@@ -416,7 +416,7 @@ namespace Scheduler
 		{
 			if (cbActivity.Enabled)
 			{
-				strActivity = cbActivity.Text.ToString();
+				strActivity = cbActivity.Text;
 				cbActivity.DroppedDown = false;
 				// Text that matches no activity prefix is kept as entered rather than cleared.
 				if (strActivity.Length > 0 && (cbActivity.SelectedIndex = cbActivity.FindString(strActivity)) >= 0)
@@ -609,8 +609,7 @@ namespace Scheduler
 						editMobilePhone.Text = ApptDataRow["MobilePhone"].ToString();
 						editEmail.Text = ApptDataRow["Email"].ToString();
 						editGrouping.Text = ApptDataRow["Grouping"].ToString();
-						DateTime dtEntry = Settings.GetDateTime(ApptDataRow["EntryDate"]);
-						editEntryDate.Text = dtEntry.ToString("yyyy/MM/dd HH:mm");
+						editEntryDate.Text = Settings.GetDateTime(ApptDataRow["EntryDate"]).ToString("yyyy/MM/dd HH:mm");
 						editEditor.Text = ApptDataRow["Editor"].ToString();
 						cbFolderName.SelectedIndex = -1;
 						cbFolderName.Text = strSearchSource = ApptDataRow["ClientName"].ToString();
@@ -947,8 +946,7 @@ namespace Scheduler
 					editHomePhone.Text   = ApptDataRow["HomePhone"].ToString();
 					editWorkPhone.Text   = ApptDataRow["WorkPhone"].ToString();
 					editMobilePhone.Text   = ApptDataRow["MobilePhone"].ToString();
-					DateTime dtEntry = Settings.GetDateTime(ApptDataRow["EntryDate"]);
-					editEntryDate.Text = dtEntry.ToString("yyyy/MM/dd HH:mm");
+					editEntryDate.Text = Settings.GetDateTime(ApptDataRow["EntryDate"]).ToString("yyyy/MM/dd HH:mm");
 					cbFolderName.SelectedIndex=-1;
 					cbFolderName.Text=ApptDataRow["ClientName"].ToString();
 					cbActivity.SelectedIndex=-1;
@@ -1447,11 +1445,9 @@ namespace Scheduler
 				{
 					SetupPrintDocument();
 					objPreview.Document = ApptPD;
-					Form objForm;
-					objForm = objPreview.FindForm();  
-					objForm.WindowState = FormWindowState.Maximized;
-					objForm.MaximizeBox = true;
-					objForm.MinimizeBox = true;
+					objPreview.WindowState = FormWindowState.Maximized;
+					objPreview.MaximizeBox = true;
+					objPreview.MinimizeBox = true;
 					objPreview.ShowDialog();
 				}
 			}
