@@ -234,7 +234,7 @@ namespace Profile {
 		//	Integer constants for arrays, ... other important values
 		//
 		public const int
-		ciWeek								= 1 + 6,						//<= Week
+		ciWeek								= 7,						//<= Week
 		ciMonth								= 28,							//<= Month
 		ci60								= 60,							//<= 60
 		ciTimeLength						= 5,							//<= TimeLength
@@ -256,7 +256,7 @@ namespace Profile {
 		ciInterval							= 20000,
 
 		//
-		// Field maximum length, used in SQL Database processing, -- no longer specified in the database
+		// Most matches a search lists
 		//
 		ciMaxList							= 256;							//<= MaxList
 

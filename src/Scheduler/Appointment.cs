@@ -171,7 +171,7 @@ namespace Scheduler
 				FileUpdateTimer.Tick += new System.EventHandler(this.TimerEventProcessor);
 				// The timer fires once after 20 seconds and stops. ListLoad restarts it after it
 				// re-reads the table.
-				FileUpdateTimer.Interval = (int)(20000);
+				FileUpdateTimer.Interval = Settings.ciInterval;
 				FileUpdateTimer.Start();
 
         Controls.Add(StatusBarUtilities.StatusBarUtility);
@@ -273,7 +273,7 @@ namespace Scheduler
 			sApptTime = editTime.Text;
 			switch (sApptTime.Length)
 			{
-				case 5:
+				case Settings.ciTimeLength:
 					// A five-character time is accepted only if it parses, sorts at or before
 					// Settings.InvalidStartTime, and sorts at or after Settings.InvalidEndTime: the
 					// profile's invalid period, or the defaults where it has none.
@@ -470,7 +470,7 @@ namespace Scheduler
 
 		private void menuBackwardWeek_Click(object sender, System.EventArgs e)
 		{
-			dtCalendar = dtCalendar.AddDays(-7);
+			dtCalendar = dtCalendar.AddDays(-Settings.ciWeek);
 			DisplayCalendarDay();
 		}
 
@@ -481,7 +481,7 @@ namespace Scheduler
 
 		private void menuForwardWeek_Click(object sender, EventArgs e)
 		{
-			dtCalendar = dtCalendar.AddDays(7);
+			dtCalendar = dtCalendar.AddDays(Settings.ciWeek);
 			DisplayCalendarDay();
 		}
 
@@ -493,7 +493,7 @@ namespace Scheduler
 		private void menuBackwardMonth_Click(object sender, System.EventArgs e)
 		{
 			// Moving by 28 or 91 days, that is 4 or 13 weeks, keeps the same weekday.
-			dtCalendar = dtCalendar.AddDays(-28);
+			dtCalendar = dtCalendar.AddDays(-Settings.ciMonth);
 			DisplayCalendarDay();
 		}
 
@@ -504,7 +504,7 @@ namespace Scheduler
 
 		private void menuForwardMonth_Click(object sender, EventArgs e)
 		{
-			dtCalendar = dtCalendar.AddDays(28);
+			dtCalendar = dtCalendar.AddDays(Settings.ciMonth);
 			DisplayCalendarDay();
 		}
 
@@ -593,7 +593,7 @@ namespace Scheduler
 					sLastEmail = editEmail.Text;
 					// List lines start with the "hh:mm" time, so the first five characters give
 					// the slot or appointment time.
-					sApptTime = lbSchedule.Text.Substring(0,5);
+					sApptTime = lbSchedule.Text.Substring(0,Settings.ciTimeLength);
 					iKey = (int)ListSchedule[iCurr];
 					// A negative key is an empty slot. Its fields are reset to defaults for a new
 					// booking, and Edit and Delete stay disabled.
@@ -685,7 +685,7 @@ namespace Scheduler
 								// At most 256 matches are shown, newest first. Because the items
 								// are added in the same order as drRowList, the chosen index maps
 								// straight back into drRowList.
-								iRecs=256;
+								iRecs=Settings.ciMaxList;
 								foreach (DataRow drApptRec in drRowList)
 								{
 									strText = drApptRec["Grouping"].ToString() + "  " + drApptRec["ApptDate"].ToString() + 
@@ -1537,7 +1537,7 @@ namespace Scheduler
 			int iStatusFix = 0;
 			if (menuWindowStatusBar.Checked)
 			{
-        iStatusFix = this.Font.Height + 2;
+        iStatusFix = this.Font.Height + Settings.ciStatusBarFrameHeight;
       }
 			int iSpacing = lbSchedule.Left;
       // The offset moves every control except the list so that the bottom block stays anchored to
@@ -1572,8 +1572,8 @@ namespace Scheduler
 			this.Font = Settings.GetScreenFont;
 			foreach (Control cntrlThis in Controls)
 				cntrlThis.Font = this.Font;
-			// The extra four pixels give each schedule line a little padding above the font height.
-			lbSchedule.ItemHeight = (int)lbSchedule.Font.GetHeight()+4;
+			// Each schedule line is the font height plus the list item border.
+			lbSchedule.ItemHeight = (int)lbSchedule.Font.GetHeight()+Settings.ciListItemBorder;
 			// The controls are laid out again for the sizes the screen font gave them.
 			Appointment_Resize(this,null);
 			iKey = -1;
