@@ -1346,7 +1346,7 @@ namespace Scheduler
 				while (iApptNum < iApptCount && fLinePosition < fBottomMargin)
 				{
 					// Only update the scheduled appointments, not line information fields
-					if((ApptDataRow = AppointmentDataTable.Rows.Find((int)ListSchedule[iApptNum])) != null)
+					if((ApptDataRow = AppointmentDataTable.Rows.Find(ListSchedule[iApptNum])) != null)
 					{
 						DrawField(ApptDataRow["ApptTime"].ToString(),ptTime);
 						DrawField(ApptDataRow["ClientName"].ToString(),ptClient);
